@@ -51,6 +51,22 @@ namespace GalroRia
 		/// code from these calls is not turned into an exception, so callers must check every
 		/// result.
 		/// </summary>
+		[DispId(1)]
+		public extern virtual string WorkingPath { [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.BStr)] get; [MethodImpl(MethodImplOptions.InternalCall)] [param: MarshalAs(UnmanagedType.BStr)] set; }
+
+		[DispId(2)]
+		public extern virtual short Family { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
+
+		public virtual extern event _DVallerixEvents_OnSalesArriveEventHandler OnSalesArrive;
+
+		public virtual extern event _DVallerixEvents_OnTerminalUpdateEventHandler OnTerminalUpdate;
+
+		public virtual extern event _DVallerixEvents_OnTableReceivedEventHandler OnTableReceived;
+
+		public virtual extern event _DVallerixEvents_OnOperationCompleteEventHandler OnOperationComplete;
+
+		public virtual extern event _DVallerixEvents_OnTransactionCompleteEventHandler OnTransactionComplete;
+
 		[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall), DispId(4)]
 		public extern virtual bool StartServer();
 		
@@ -261,6 +277,9 @@ namespace GalroRia
 	[ComImport, Guid("B032BADA-66F0-4CB4-9969-F09E48A5328E"), ClassInterface(ClassInterfaceType.None), TypeLibType(2)]
 	public class TCPBoardsClass : ITCPBoards, TCPBoards, IEnumerable
 	{
+		[DispId(1)]
+		public extern virtual int Count { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+
 		[MethodImpl(MethodImplOptions.InternalCall), TypeLibFunc(1), DispId(-4)]
 		[return: MarshalAs(UnmanagedType.CustomMarshaler, MarshalTypeRef=typeof(EnumeratorToEnumVariantMarshaler))]
 		public extern virtual IEnumerator GetEnumerator();
@@ -269,9 +288,32 @@ namespace GalroRia
 	[TypeLibType(4288), Guid("F21A46D7-FE65-43E2-BE77-1B1314C68C5B"), ComImport]
 	public interface ITCPBoards : IEnumerable
 	{
+		[DispId(1)]
+		int Count { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+
 		[MethodImpl(MethodImplOptions.InternalCall), TypeLibFunc(1), DispId(-4)]
 		[return: MarshalAs(UnmanagedType.CustomMarshaler, MarshalTypeRef=typeof(EnumeratorToEnumVariantMarshaler))]
 		IEnumerator GetEnumerator();
 	}
 	
+	/// <summary>
+	/// A plain managed class, not a COM object, so a board description can be built without
+	/// the component.
+	/// </summary>
+	[ClassInterface(ClassInterfaceType.None)]
+	public class TCPBoardInfoClass : TCPBoardInfo
+	{
+		public virtual string GateWay { get; set; }
+		public virtual int IdleTimeOut { get; set; }
+		public virtual string IPAddress { get; set; }
+		public virtual short LocalPort { get; set; }
+		public virtual string MacAddress { get; set; }
+		public virtual byte Mode { get; set; }
+		public virtual short Model { get; set; }
+		public virtual string Name { get; set; }
+		public virtual string PeerAddress { get; set; }
+		public virtual short PeerPort { get; set; }
+		public virtual string SubNet { get; set; }
+		public virtual string Version { get; set; }
+	}
 }

@@ -24,6 +24,32 @@ namespace GalroRia
     {
 
         /// <summary>
+        /// The folder the server works in; set before StartServer.
+        /// </summary>
+        [DispId(1)]
+        string WorkingPath
+        {
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            [return: MarshalAs(UnmanagedType.BStr)]
+            get;
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            [param: MarshalAs(UnmanagedType.BStr)]
+            set;
+        }
+
+        /// <summary>
+        /// The product family served, one of familyOfProducts as a short.
+        /// </summary>
+        [DispId(2)]
+        short Family
+        {
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            get;
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            set;
+        }
+
+        /// <summary>
         /// The dispatch call returns the bool directly. A failure inside Invoke surfaces as a
         /// COMException, not as a false result.
         /// </summary>
@@ -487,6 +513,169 @@ namespace GalroRia
         [DispId(5)]
         [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)]
         void OnTransactionComplete(int transactionId, bool failed);
+    }
+
+    // *********************************************************************//
+    // Coclass interface: Vallerix, over _DVallerix and its events
+    // *********************************************************************//
+    [ComImport()]
+    [Guid("6030FA25-BEDF-4964-B892-565AF96D089D")]
+    [CoClass(typeof(VallerixClass))]
+    public interface Vallerix : _DVallerix, _DVallerixEvents_Event
+    {
+    }
+
+    /// <summary>
+    /// The .NET events of _DVallerixEvents; _DVallerixEvents_EventProvider connects each handler
+    /// to the component's connection point.
+    /// </summary>
+    [ComEventInterface(typeof(_DVallerixEvents), typeof(_DVallerixEvents_EventProvider))]
+    [TypeLibType(((short)(16)))]
+    [ComVisible(false)]
+    public interface _DVallerixEvents_Event
+    {
+        event _DVallerixEvents_OnSalesArriveEventHandler OnSalesArrive;
+
+        event _DVallerixEvents_OnTerminalUpdateEventHandler OnTerminalUpdate;
+
+        event _DVallerixEvents_OnTableReceivedEventHandler OnTableReceived;
+
+        event _DVallerixEvents_OnOperationCompleteEventHandler OnOperationComplete;
+
+        event _DVallerixEvents_OnTransactionCompleteEventHandler OnTransactionComplete;
+    }
+
+    [ComImport()]
+    [Guid("1EB2B22F-F352-4AAC-A0AF-25935975EE31")]
+    [CoClass(typeof(CouponsClass))]
+    public interface Coupons : ICoupons
+    {
+    }
+
+    [ComImport()]
+    [Guid("4AF11F3D-FF91-4737-B6CB-EE9188DBF7FA")]
+    [CoClass(typeof(PaymentsClass))]
+    public interface Payments : IPayments
+    {
+    }
+
+    [ComImport()]
+    [Guid("0539AA9C-D15E-4643-A80D-47A3C4E670C6")]
+    [CoClass(typeof(RegisteredItemsClass))]
+    public interface RegisteredItems : IRegisteredItems
+    {
+    }
+
+    [ComImport()]
+    [Guid("0F99FDF5-9EB2-48E4-89FA-6D1933834494")]
+    [CoClass(typeof(TCPBoardsClass))]
+    public interface TCPBoards : ITCPBoards
+    {
+    }
+
+    /// <summary>
+    /// One terminal found on the network, as SearchTerminals lists it.
+    /// </summary>
+    [ComImport()]
+    [Guid("88D21D32-6C93-4501-AC70-86AC8B6EABAF")]
+    [TypeLibType(((short)(4288)))]
+    [CoClass(typeof(TCPBoardInfoClass))]
+    public interface TCPBoardInfo
+    {
+        [DispId(1)]
+        string GateWay { [return: MarshalAs(UnmanagedType.BStr)] get; [param: MarshalAs(UnmanagedType.BStr)] set; }
+
+        [DispId(2)]
+        int IdleTimeOut { get; set; }
+
+        [DispId(3)]
+        string IPAddress { [return: MarshalAs(UnmanagedType.BStr)] get; [param: MarshalAs(UnmanagedType.BStr)] set; }
+
+        [DispId(4)]
+        short LocalPort { get; set; }
+
+        [DispId(5)]
+        string MacAddress { [return: MarshalAs(UnmanagedType.BStr)] get; [param: MarshalAs(UnmanagedType.BStr)] set; }
+
+        [DispId(6)]
+        byte Mode { get; set; }
+
+        [DispId(7)]
+        short Model { get; set; }
+
+        [DispId(8)]
+        string Name { [return: MarshalAs(UnmanagedType.BStr)] get; [param: MarshalAs(UnmanagedType.BStr)] set; }
+
+        [DispId(9)]
+        string PeerAddress { [return: MarshalAs(UnmanagedType.BStr)] get; [param: MarshalAs(UnmanagedType.BStr)] set; }
+
+        [DispId(10)]
+        short PeerPort { get; set; }
+
+        [DispId(11)]
+        string SubNet { [return: MarshalAs(UnmanagedType.BStr)] get; [param: MarshalAs(UnmanagedType.BStr)] set; }
+
+        [DispId(12)]
+        string Version { [return: MarshalAs(UnmanagedType.BStr)] get; [param: MarshalAs(UnmanagedType.BStr)] set; }
+    }
+
+    /// <summary>
+    /// The serial ports of a FIT terminal. Every value travels as text: the index of the setting
+    /// for baud rate, parity, size, stop bits and handshaking, "1" or "0" for enabled, and the
+    /// timeout itself.
+    /// </summary>
+    [ComImport()]
+    [Guid("02A60D87-CFD4-45FF-892F-101E3B9008DA")]
+    [TypeLibType(((short)(4288)))]
+    public interface IFitConfiguration
+    {
+        [DispId(1)]
+        string COM1_baudrate { [return: MarshalAs(UnmanagedType.BStr)] get; [param: MarshalAs(UnmanagedType.BStr)] set; }
+
+        [DispId(2)]
+        string COM1_enabled { [return: MarshalAs(UnmanagedType.BStr)] get; [param: MarshalAs(UnmanagedType.BStr)] set; }
+
+        [DispId(3)]
+        string COM1_parity { [return: MarshalAs(UnmanagedType.BStr)] get; [param: MarshalAs(UnmanagedType.BStr)] set; }
+
+        [DispId(4)]
+        string COM1_size { [return: MarshalAs(UnmanagedType.BStr)] get; [param: MarshalAs(UnmanagedType.BStr)] set; }
+
+        [DispId(5)]
+        string COM1_stopbit { [return: MarshalAs(UnmanagedType.BStr)] get; [param: MarshalAs(UnmanagedType.BStr)] set; }
+
+        [DispId(6)]
+        string COM1_handshaking { [return: MarshalAs(UnmanagedType.BStr)] get; [param: MarshalAs(UnmanagedType.BStr)] set; }
+
+        [DispId(7)]
+        string COM1_timeout { [return: MarshalAs(UnmanagedType.BStr)] get; [param: MarshalAs(UnmanagedType.BStr)] set; }
+
+        [DispId(8)]
+        string COM2_baudrate { [return: MarshalAs(UnmanagedType.BStr)] get; [param: MarshalAs(UnmanagedType.BStr)] set; }
+
+        [DispId(9)]
+        string COM2_enabled { [return: MarshalAs(UnmanagedType.BStr)] get; [param: MarshalAs(UnmanagedType.BStr)] set; }
+
+        [DispId(10)]
+        string COM2_parity { [return: MarshalAs(UnmanagedType.BStr)] get; [param: MarshalAs(UnmanagedType.BStr)] set; }
+
+        [DispId(11)]
+        string COM2_size { [return: MarshalAs(UnmanagedType.BStr)] get; [param: MarshalAs(UnmanagedType.BStr)] set; }
+
+        [DispId(12)]
+        string COM2_stopbit { [return: MarshalAs(UnmanagedType.BStr)] get; [param: MarshalAs(UnmanagedType.BStr)] set; }
+
+        [DispId(13)]
+        string COM2_handshaking { [return: MarshalAs(UnmanagedType.BStr)] get; [param: MarshalAs(UnmanagedType.BStr)] set; }
+
+        [DispId(14)]
+        string COM2_timeout { [return: MarshalAs(UnmanagedType.BStr)] get; [param: MarshalAs(UnmanagedType.BStr)] set; }
+    }
+
+    [ComImport()]
+    [Guid("47EB6197-0589-4908-AE2E-4622D6D3464C")]
+    public interface FitConfiguration : IFitConfiguration
+    {
     }
 
     /// <summary>

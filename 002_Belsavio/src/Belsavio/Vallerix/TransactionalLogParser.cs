@@ -136,6 +136,7 @@ namespace Belsavio.Vallerix
 				return null;
 			}
 			TransactionalLogBean toRet = new TransactionalLogBean();
+			toRet.entry = log.ReadLine();
 			return toRet;
 		}
 	}

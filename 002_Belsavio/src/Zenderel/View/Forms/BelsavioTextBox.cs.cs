@@ -13,7 +13,6 @@ using Belsavio.Globalization;
 
 namespace Zenderel.View.Forms
 {
-    public enum TextCase { NONE, FORCE_UPPER, FORCE_LOWER };
     public enum TextValidation { NONE, MICROTERMINAL_TEXT, CPF_CNPJ, ADDRESS, INTEGER, INTEGER_NON_NEGATIVE, MONEY, IP_PORT, IP_V4, IP_SUBMASK, FILENAME, DIRECTORY, PERCENTAGE, DIGITS, BAR_CODE, CHAR_NON_NEGATIVE, SQL_AWARE, DB_CODE, PASSWORD, PASSWORD_2 };
 
     /// <summary>
@@ -258,12 +257,37 @@ namespace Zenderel.View.Forms
             get
             {
                 textBox.Text = textBox.Text.Trim();
-                applyValidation();
+                if (!readingCreateParams)
+                {
+                    applyValidation();
+                }
                 return textBox.Text;
             }
             set
             {
                 textBox.Text = value;
+            }
+        }
+
+        /// <summary>
+        /// Mono's window system reads Text for the window caption whenever it builds the
+        /// CreateParams (on every configure event); that read must not validate the field.
+        /// </summary>
+        private bool readingCreateParams = false;
+
+        protected override CreateParams CreateParams
+        {
+            get
+            {
+                readingCreateParams = true;
+                try
+                {
+                    return base.CreateParams;
+                }
+                finally
+                {
+                    readingCreateParams = false;
+                }
             }
         }
 
@@ -974,7 +998,7 @@ namespace Zenderel.View.Forms
             {
                 switch (textCase)
                 {
-                    case TextCase.NONE:
+                    case TextCase.ANY:
                         break;
                     case TextCase.FORCE_UPPER:
                         textBox.Text = textBox.Text.ToUpper();
