@@ -1,3 +1,4 @@
+using System;
 using System.Drawing;
 using System.Windows.Forms;
 
@@ -57,15 +58,21 @@ namespace Zenderel.View.Forms
             {
                 e.Graphics.DrawImage(imagePanel, 0, 0, imagePanel.Width, imagePanel.Height);
             }
-            float width = e.Graphics.MeasureString(string.Join(" ", textParts), titleFont).Width;
-            float x = Width - width - 8;
+            StringFormat format = new StringFormat(StringFormat.GenericTypographic);
+            format.FormatFlags |= StringFormatFlags.MeasureTrailingSpaces;
+            string title = string.Join(" ", Array.FindAll(textParts, part => part.Length > 0));
+            float x = Width - e.Graphics.MeasureString(title, titleFont, PointF.Empty, format).Width - 8;
             for (int i = 0; i < textParts.Length; i++)
             {
+                if (textParts[i].Length == 0)
+                {
+                    continue;
+                }
                 using (Brush brush = new SolidBrush(PART_COLORS[i]))
                 {
-                    e.Graphics.DrawString(textParts[i], titleFont, brush, x, 0);
+                    e.Graphics.DrawString(textParts[i], titleFont, brush, x, 0, format);
                 }
-                x += e.Graphics.MeasureString(textParts[i] + " ", titleFont).Width;
+                x += e.Graphics.MeasureString(textParts[i] + " ", titleFont, PointF.Empty, format).Width;
             }
         }
     }

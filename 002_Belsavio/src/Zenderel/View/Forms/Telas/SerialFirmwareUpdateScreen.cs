@@ -74,6 +74,8 @@ namespace Zenderel.View.Forms.Telas
             this.closeButton.BelsavioButtonClickEvent += new EventHandler(this.closeButton_BelsavioButtonClickEvent);
             this.fileDialog.DefaultExt = "bin";
             this.fileDialog.Filter = "BIN files|*.bin|HEX files|*.hex";
+            this.AutoScaleDimensions = new SizeF(6F, 13F);
+            this.AutoScaleMode = AutoScaleMode.Font;
             this.BackColor = Color.FromArgb(232, 245, 255);
             this.Controls.Add(this.firmwareTextBox);
             this.Controls.Add(this.selectButton);

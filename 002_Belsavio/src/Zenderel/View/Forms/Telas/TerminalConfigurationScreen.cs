@@ -79,6 +79,8 @@ namespace Zenderel.View.Forms.Telas
             this.closeButton.Location = new Point(685, 493);
             this.closeButton.TipoBotao = BelsavioButton.buttonTypes.SMALL;
             this.closeButton.BelsavioButtonClickEvent += new EventHandler(this.closeButton_BelsavioButtonClickEvent);
+            this.AutoScaleDimensions = new SizeF(6F, 13F);
+            this.AutoScaleMode = AutoScaleMode.Font;
             this.BackColor = Color.FromArgb(232, 245, 255);
             this.Controls.Add(this.serialPanel);
             this.Controls.Add(this.terminalLabel);
