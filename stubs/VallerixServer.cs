@@ -1,7 +1,7 @@
 // Stand-in for the Vallerix control's server (a COM server driving terminals on the network),
 // which cannot run here. Compiled into AxInterop.GalroRia only when not building on Windows; the
 // AxHost stand-in creates it. Its network is the file terminals.txt in the working path, one
-// terminal a line: name;model;ip;mac;version;localPort. It keeps each listed terminal's
+// terminal a line: name;model;ip;mac;version;localPort; a stopped server finds none. It keeps each listed terminal's
 // configuration in memory, and "writes" firmware by copying the image into the working path.
 // Members that the program does not call throw NotSupportedException.
 namespace AxGalroRia
@@ -18,6 +18,7 @@ namespace AxGalroRia
         internal readonly List<_DVallerixEvents> sinks = new List<_DVallerixEvents>();
         private readonly Dictionary<string, FitConfiguration> configs = new Dictionary<string, FitConfiguration>();
         private int operations;
+        private bool running;
 
         public string WorkingPath { get; set; }
 
@@ -25,11 +26,13 @@ namespace AxGalroRia
 
         public bool StartServer()
         {
-            return this.WorkingPath != null && Directory.Exists(this.WorkingPath);
+            this.running = this.WorkingPath != null && Directory.Exists(this.WorkingPath);
+            return this.running;
         }
 
         public bool StopServer()
         {
+            this.running = false;
             return true;
         }
 
@@ -40,7 +43,7 @@ namespace AxGalroRia
 
         public TCPBoards SearchTerminals()
         {
-            return new Boards(this.readTerminals());
+            return new Boards(this.running ? this.readTerminals() : new List<TCPBoardInfo>());
         }
 
         public FitConfiguration GetFITConfig(string mac)
