@@ -750,12 +750,12 @@ namespace Zenderel.View.Forms
 
         private bool isDirectory()
         {
-            return Directory.Exists(this.Text);
+            return Directory.Exists(this.textBox.Text);
         }
 
         private bool isFilename()
         {
-            return File.Exists(this.Text);
+            return File.Exists(this.textBox.Text);
         }
 
         /// <summary>
