@@ -13,11 +13,27 @@ namespace Belsavio.Globalization
     /// </summary>
     public class LanguageConfig
     {
-        private static LanguageConfig instance = new LanguageConfig();
-
         private static CultureInfo currentCultureInfo = new CultureInfo("pt-BR");
 
+        private static LanguageConfig instance = new LanguageConfig();
+
         private Hashtable strings = new Hashtable();
+
+        /// <summary>
+        /// Starts with the texts of the language chosen in belsavio.lang, so that messages shown
+        /// before the configuration is loaded are read too; without them, the keys are shown.
+        /// </summary>
+        private LanguageConfig()
+        {
+            try
+            {
+                assignCulture(getLanguage());
+            }
+            catch (Exception e)
+            {
+                Logger.add(e);
+            }
+        }
 
         public static CultureInfo CURRENT_CULTURE_INFO
         {
