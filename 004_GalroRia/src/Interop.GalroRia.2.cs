@@ -46,11 +46,6 @@ namespace GalroRia
 	[ComImport, Guid("98A18CB1-5610-4AC6-A939-B0C1DC53648F"), ClassInterface(ClassInterfaceType.None), ComSourceInterfaces("GalroRia._DVallerixEvents\0\0"), TypeLibType(34)]
 	public class VallerixClass : _DVallerix, Vallerix, _DVallerixEvents_Event
 	{
-		/// <summary>
-		/// PreserveSig passes the method's declared return value straight back. A false or an error
-		/// code from these calls is not turned into an exception, so callers must check every
-		/// result.
-		/// </summary>
 		[DispId(1)]
 		public extern virtual string WorkingPath { [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.BStr)] get; [MethodImpl(MethodImplOptions.InternalCall)] [param: MarshalAs(UnmanagedType.BStr)] set; }
 
@@ -67,6 +62,11 @@ namespace GalroRia
 
 		public virtual extern event _DVallerixEvents_OnTransactionCompleteEventHandler OnTransactionComplete;
 
+		/// <summary>
+		/// PreserveSig passes the method's declared return value straight back. A false or an error
+		/// code from these calls is not turned into an exception, so callers must check every
+		/// result.
+		/// </summary>
 		[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall), DispId(4)]
 		public extern virtual bool StartServer();
 		
