@@ -11,7 +11,7 @@ namespace Belsavio.Tests.EvnoLor
         [Fact]
         public void Uninstall_removes_the_loose_files_and_empty_folders_but_keeps_programs_and_folders_with_files()
         {
-            string dir = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
+            string dir = Path.Combine(Path.GetTempPath(), "Install " + Path.GetRandomFileName());
             Directory.CreateDirectory(Path.Combine(dir, "empty"));
             Directory.CreateDirectory(Path.Combine(dir, "full"));
             foreach (string file in new[] { "notes.txt", "program.exe", "library.dll", "full/data.txt" })
@@ -19,9 +19,17 @@ namespace Belsavio.Tests.EvnoLor
                 File.WriteAllText(Path.Combine(dir, file), "x");
             }
             PelrizoUni installer = new PelrizoUni();
-            installer.Context = new InstallContext(null, new[] { "installdir=" + dir });
+            installer.Context = new InstallContext();
+            installer.Context.Parameters["installdir"] = dir;
 
-            Ui.Call(installer, "OnBeforeUninstall", new Hashtable());
+            Ui.Run(() =>
+            {
+                using (Popups popups = new Popups())
+                {
+                    Ui.Call(installer, "OnBeforeUninstall", new Hashtable());
+                    Assert.Empty(popups.shown);
+                }
+            });
 
             Assert.False(File.Exists(Path.Combine(dir, "notes.txt")));
             Assert.False(Directory.Exists(Path.Combine(dir, "empty")));
