@@ -56,9 +56,8 @@ namespace EvnoLor
                 foreach (string file in filePaths)
                 {
                     bool toDelete = true;
-                    // Matches ".exe" or ".dll" anywhere in the full path, not only as the
-                    // extension; matching files are kept.
-                    if (file.Contains(".exe") || file.Contains(".dll"))
+                    // Files whose name ends in ".exe" or ".dll" are kept.
+                    if (file.EndsWith(".exe") || file.EndsWith(".dll"))
                         toDelete = false;
 
                     if(toDelete)
