@@ -74,11 +74,13 @@ namespace Belsavio.Tests
 
     /// <summary>
     /// Answers the dialogs the program opens while it lives: each one is recorded ("caption:
-    /// text" for a message box) and closed, as a user closing it.
+    /// text" for a message box) and closed, as a user closing it, or, for a file dialog while
+    /// fileChosen is set, answered with its accept button on the name it holds.
     /// </summary>
     public sealed class Popups : IDisposable
     {
         public readonly List<string> shown = new List<string>();
+        public bool fileChosen;
         private readonly System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer();
 
         public Popups()
@@ -92,7 +94,14 @@ namespace Belsavio.Tests
                     {
                         FieldInfo text = form.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic);
                         shown.Add(form.Text + ": " + (text == null ? "" : text.GetValue(form)));
-                        form.Close();
+                        if (text == null && fileChosen)
+                        {
+                            form.AcceptButton.PerformClick();
+                        }
+                        else
+                        {
+                            form.Close();
+                        }
                     }
                 }
             };

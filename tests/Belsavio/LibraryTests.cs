@@ -192,7 +192,8 @@ namespace Belsavio.Tests.Belsavio
             Assert.False(valid("numeric", "12a"));
             Assert.True(valid("alpha", "abc"));
             Assert.False(valid("alpha", "ab1"));
-            Assert.False(valid("alphanumeric", "a1"));
+            Assert.True(valid("alphanumeric", "a1"));
+            Assert.False(valid("alphanumeric", "a-1"));
         }
     }
 
@@ -295,7 +296,7 @@ namespace Belsavio.Tests.Belsavio
         {
             Assert.Equal("1234", VallerixUtils.BCDtoString(new byte[] { 0x12, 0x34 }));
             Assert.Equal("-05", VallerixUtils.BCDtoString(new byte[] { 0xD5 }));
-            Assert.Equal("-1200", VallerixUtils.BCDtoString(new byte[] { 0x12, 0x3D }));
+            Assert.Equal("-1230", VallerixUtils.BCDtoString(new byte[] { 0x12, 0x3D }));
             Assert.Equal(1234, VallerixUtils.BCDtoShort(new byte[] { 0x12, 0x34 }));
             Assert.Equal(42, VallerixUtils.BCDtoShort(new byte[] { 0x42 }));
             Assert.Equal("Aé", VallerixUtils.ByteArrayToString(new byte[] { 0x41, 0xE9, 0, 0x43 }));

@@ -156,10 +156,12 @@ namespace Belsavio.Tests.Belsavio
                     Assert.Contains("Endereço IP inválido.", ipError.getErrorText());
 
                     Ui.Get<CheckBox>(screen, "byIpCheckBox").Checked = false;
+                    File.AppendAllText(Path.Combine(vallerixFolder, "terminals.txt"), "FIT-NOVO;x;127.0.0.15;00:1A:2B:3C:4D:05;1.05;0\n");
+                    Assert.Empty(search(form));
                     Ui.Get<AxVallerix>(screen, "Vallerix").StopServer();
                     Assert.Empty(search(form));
-                    Ui.Until(() => popups.shown.Count == 2);
-                    Assert.Equal(new[] { "Atenção: Nenhum microterminal encontrado no IP 300.1.2.", "Atenção: Nenhum microterminal encontrado." }, popups.shown);
+                    Ui.Until(() => popups.shown.Count == 3);
+                    Assert.Equal(new[] { "Atenção: Nenhum microterminal encontrado no IP 300.1.2.", "Erro: Não foi possível procurar os microterminais.", "Atenção: Nenhum microterminal encontrado." }, popups.shown);
                 }
             });
         }
@@ -172,20 +174,35 @@ namespace Belsavio.Tests.Belsavio
             {
                 using (Popups popups = new Popups())
                 {
+                    popups.fileChosen = true;
                     using (MicroterminalConfigurationScreen form = start())
                     {
                         search(form);
                         // The file dialogs keep the name they were given when the user closes them.
                         Ui.Get<SaveFileDialog>(searchScreen(form), "saveFileDialog").FileName = file;
                         Ui.Click(searchScreen(form), "saveButton");
+                        File.Move(file, file + ".saved");
+                        popups.fileChosen = false;
+                        Ui.Click(searchScreen(form), "saveButton");
+                        Assert.False(File.Exists(file));
+                        File.Move(file + ".saved", file);
                     }
                     using (MicroterminalConfigurationScreen form = start())
                     {
+                        popups.fileChosen = true;
                         Ui.Get<OpenFileDialog>(searchScreen(form), "openFileDialog").FileName = file;
                         Ui.Click(searchScreen(form), "loadButton");
                         DataGridView grid = Ui.Get<DataGridView>(searchScreen(form), "mtGridView");
                         Assert.Equal(new[] { "FIT-CAIXA-01", "FIT-CAIXA-02" }, grid.Rows.Cast<DataGridViewRow>().Select(row => (string)row.Cells[0].Value));
                         Assert.Equal("127.0.0.12", grid.Rows[1].Cells[2].Value);
+
+                        Ui.Get<CheckBox>(searchScreen(form), "byIpCheckBox").Checked = true;
+                        Ui.Get<BelsavioTextBox>(searchScreen(form), "ipTextBox").TextBox.Text = "127.0.0.12";
+                        search(form);
+                        Ui.Get<CheckBox>(searchScreen(form), "byIpCheckBox").Checked = false;
+                        popups.fileChosen = false;
+                        Ui.Click(searchScreen(form), "loadButton");
+                        Assert.Equal(1, grid.Rows.Count);
                     }
                 }
             });
@@ -207,6 +224,7 @@ namespace Belsavio.Tests.Belsavio
                     BelsavioSerialConfigPanel panel = Ui.Get<BelsavioSerialConfigPanel>(form.m1ConfigScreen, "serialPanel");
                     Assert.Equal("0", panel.Serial1.Enabled);
                     Ui.Get<CheckBox>(panel, "s1CheckBox").Checked = true;
+                    Assert.True(panel.SerialEnabled);
                     Ui.Get<ComboBox>(panel, "s1BaudRate").SelectedIndex = 3;
                     Ui.Get<BelsavioTextBox>(panel, "s1Timeout").TextBox.Text = "abc";
                     Ui.Click(form.m1ConfigScreen, "saveButton");

@@ -114,9 +114,10 @@ namespace Belsavio.Util
         {
             XmlSerializer serializer = new XmlSerializer ( typeof ( BelsavioConfig ) );
 
-            TextReader reader = new StreamReader ( xmlFile );
-            currentConfig = (BelsavioConfig)serializer.Deserialize ( reader );
-            reader.Close ();
+            using ( TextReader reader = new StreamReader ( xmlFile ) )
+            {
+                currentConfig = (BelsavioConfig)serializer.Deserialize ( reader );
+            }
         }
 
         public static void saveConfig ( string xmlFile )

@@ -40,18 +40,16 @@ namespace Belsavio.Util
         {
             try
             {
-                StreamReader sr = new StreamReader(txtFile);
-                StreamWriter sw = new StreamWriter(utf8File);
-
-                String line;
-
-                while ((line = sr.ReadLine()) != null)
+                using (StreamReader sr = new StreamReader(txtFile))
+                using (StreamWriter sw = new StreamWriter(utf8File))
                 {
-                    sw.WriteLine(line);
-                }
+                    String line;
 
-                sr.Close();
-                sw.Close();
+                    while ((line = sr.ReadLine()) != null)
+                    {
+                        sw.WriteLine(line);
+                    }
+                }
             }
             catch (Exception)
             {

@@ -43,11 +43,18 @@ namespace Belsavio.Validation
         }
 
         /// <summary>
-        /// True only when the value is all digits or all letters. A mix such as "a1" fails.
+        /// True when each character is a digit or a letter, so a mix such as "a1" passes.
         /// </summary>
         public static bool alphanumeric(String value)
         {
-            return numeric(value) || alpha(value);
+            for (int i = 0; i < value.Length; i++)
+            {
+                if (!Char.IsNumber(value, i) && !Char.IsLetter(value, i))
+                {
+                    return false;
+                }
+            }
+            return true;
         }
         #endregion
 

@@ -40,15 +40,15 @@ namespace Belsavio.Vallerix
 		{
 			// Appends, so each backup adds to earlier backups; lines are rewritten with the system
 			// line ending.
-			StreamWriter bos = new StreamWriter(TRANSACTIONAL_BACKUP_FILE, true, Encoding.ASCII);
-			StreamReader bis = new StreamReader(TRANSACTIONAL_LOG_FILE, Encoding.ASCII);
-			String logEntry = null;
-			while( (logEntry=bis.ReadLine())!= null )
+			using (StreamWriter bos = new StreamWriter(TRANSACTIONAL_BACKUP_FILE, true, Encoding.ASCII))
+			using (StreamReader bis = new StreamReader(TRANSACTIONAL_LOG_FILE, Encoding.ASCII))
 			{
-				bos.WriteLine(logEntry);
+				String logEntry = null;
+				while( (logEntry=bis.ReadLine())!= null )
+				{
+					bos.WriteLine(logEntry);
+				}
 			}
-			bos.Close();
-			bis.Close();
 		}
 
 		/*

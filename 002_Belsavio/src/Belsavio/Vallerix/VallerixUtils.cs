@@ -128,10 +128,10 @@ namespace Belsavio.Vallerix
             {
                 XmlSerializer serializer = new XmlSerializer ( typeof ( UfcTCPBoardList ) );
 
-                TextReader reader = new StreamReader ( filename );
-                UfcTCPBoardList list = (UfcTCPBoardList)serializer.Deserialize ( reader );
-                reader.Close ();
-                return list;
+                using ( TextReader reader = new StreamReader ( filename ) )
+                {
+                    return (UfcTCPBoardList)serializer.Deserialize ( reader );
+                }
             } catch ( Exception e )
             {
                 Logger.add ( e );
@@ -268,7 +268,7 @@ namespace Belsavio.Vallerix
                 else if ( ( b & 0x0F ) == 0x0D ) //XXXX1101
                 {
                     negativo = true;
-                    value = 0;
+                    value = (byte)( b & 0xF0 );
                 }
                 str += (char)( value / 16 + 0x30 );
                 str += (char)( value % 16 + 0x30 );
@@ -525,9 +525,10 @@ namespace Belsavio.Vallerix
             {
                 XmlSerializer serializer = new XmlSerializer ( typeof ( VallerixConfig ) );
 
-                TextReader reader = new StreamReader ( xml );
-                singleton = (VallerixConfig)serializer.Deserialize ( reader );
-                reader.Close ();
+                using ( TextReader reader = new StreamReader ( xml ) )
+                {
+                    singleton = (VallerixConfig)serializer.Deserialize ( reader );
+                }
             } catch ( Exception e )
             {
                 Logger.add ( e );

@@ -436,7 +436,7 @@ namespace Zenderel.View.Forms
                     }
                     break;
                 case TextValidation.IP_SUBMASK:
-                    if (!isIpV4())
+                    if (!isIpV4() || !isSubnetMask())
                     {
                         showError("error-subnetmask");
                         return false;
@@ -748,6 +748,19 @@ namespace Zenderel.View.Forms
             }
         }
 
+        /// <summary>
+        /// Called after isIpV4. The mask's bits must be ones followed by zeros.
+        /// </summary>
+        private bool isSubnetMask()
+        {
+            uint mask = 0;
+            foreach (string part in this.textBox.Text.Split('.'))
+            {
+                mask = (mask << 8) | Convert.ToUInt32(part);
+            }
+            return ((~mask & (~mask + 1)) == 0);
+        }
+
         private bool isDirectory()
         {
             return Directory.Exists(this.textBox.Text);
@@ -1018,7 +1031,7 @@ namespace Zenderel.View.Forms
         {
             if (fakeDisabled)
             {
-                BackColor = DISABLED_COLOR;
+                textBox.BackColor = DISABLED_COLOR;
                 e.Handled = true;
             }
         }
@@ -1027,7 +1040,7 @@ namespace Zenderel.View.Forms
         {
             if (fakeDisabled)
             {
-                BackColor = DISABLED_COLOR;
+                textBox.BackColor = DISABLED_COLOR;
                 e.Handled = true;
             }
         }

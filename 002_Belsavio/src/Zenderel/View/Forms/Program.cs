@@ -17,6 +17,9 @@ namespace Zenderel.View.Forms
         [System.Runtime.InteropServices.DllImport("user32.dll", SetLastError = true)]
         static extern bool SystemParametersInfo(uint uiAction, uint uiParam, ref int pvParam, uint fWinIni);
 
+        [System.Runtime.InteropServices.DllImport("user32.dll", SetLastError = true)]
+        static extern bool SystemParametersInfo(uint uiAction, uint uiParam, IntPtr pvParam, uint fWinIni);
+
         [System.Runtime.InteropServices.DllImport("gdi32", EntryPoint = "AddFontResource")]
         public static extern int AddFontResourceA(string fontFile);
 
@@ -58,10 +61,11 @@ namespace Zenderel.View.Forms
                 const uint SPI_SETFONTSMOOTHINGTYPE = 0x200B;
                 const uint SPIF_UPDATEINIFILE = 0x01;
                 const uint SPIF_SENDWININICHANGE = 0x02;
+                const int FE_FONTSMOOTHINGSTANDARD = 1;
                 // These flags save the setting to the user profile and broadcast the change, so it
                 // affects every window, not just this program.
                 SystemParametersInfo(SPI_SETFONTSMOOTHING, 1, ref i, (SPIF_UPDATEINIFILE | SPIF_SENDWININICHANGE));
-                SystemParametersInfo(SPI_SETFONTSMOOTHINGTYPE, 1, ref i, (SPIF_UPDATEINIFILE | SPIF_SENDWININICHANGE));
+                SystemParametersInfo(SPI_SETFONTSMOOTHINGTYPE, 0, (IntPtr)FE_FONTSMOOTHINGSTANDARD, (SPIF_UPDATEINIFILE | SPIF_SENDWININICHANGE));
             }
             catch (Exception e)
             {
@@ -84,9 +88,16 @@ namespace Zenderel.View.Forms
             {
                 if (p.Id != currentProcess.Id)
                 {
-                    if (p.MainModule.FileName == currentProcess.MainModule.FileName)
+                    // A process of another user, session or bitness cannot be read; it is skipped.
+                    try
                     {
-                        return p;
+                        if (p.MainModule.FileName == currentProcess.MainModule.FileName)
+                        {
+                            return p;
+                        }
+                    }
+                    catch (System.ComponentModel.Win32Exception)
+                    {
                     }
                 }
             }

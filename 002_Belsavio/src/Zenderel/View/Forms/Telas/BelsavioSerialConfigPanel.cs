@@ -81,8 +81,8 @@ namespace Zenderel.View.Forms.Telas
         {
             get
             {
-                // This is true only when both ports are checked. One port on is not enough.
-                return s1CheckBox.Checked && s2CheckBox.Checked;
+                // This is true when either port is checked.
+                return s1CheckBox.Checked || s2CheckBox.Checked;
             }
         }
 
@@ -92,9 +92,9 @@ namespace Zenderel.View.Forms.Telas
         /// <returns></returns>
         public bool applyValidation()
         {
-            // The && stops early, so if s1Timeout fails, s2Timeout.applyValidation is not called.
+            // The & runs both, so each failing timeout shows its error.
             return
-                s1Timeout.applyValidation()&&
+                s1Timeout.applyValidation()&
                 s2Timeout.applyValidation();
         }
 

@@ -480,10 +480,9 @@ namespace Zenderel.View.Forms.Telas
 
         private void loadButton_BelsavioButtonClickEvent(object sender, EventArgs e)
         {
-            this.openFileDialog.ShowDialog();
-            // An empty file name means no file was chosen. A null or empty loaded list leaves the
-            // current grid and list untouched.
-            if (this.openFileDialog.FileName != "")
+            // A cancelled dialog or an empty file name means no file was chosen. A null or empty
+            // loaded list leaves the current grid and list untouched.
+            if ((this.openFileDialog.ShowDialog() == DialogResult.OK) && (this.openFileDialog.FileName != ""))
             {
                 UfcTCPBoardList list = VallerixUtils.loadTerminalList(this.openFileDialog.FileName);
                 if ((list != null) && (list.Count > 0))
@@ -546,6 +545,11 @@ namespace Zenderel.View.Forms.Telas
             this.progressBar.Hide();
             this.progressBar.SendToBack();
             this.searchButton.Enabled = true;
+            if (e.Error != null)
+            {
+                Logger.add(e.Error);
+                PopupUtils.globalizedErrorStringPopup("vallerix-error-mt-search");
+            }
         }
 
         private void byIpCheckBox_CheckedChanged(object sender, EventArgs e)
@@ -583,8 +587,7 @@ namespace Zenderel.View.Forms.Telas
             // With no list loaded or found, the save dialog is not shown.
             if ((this.boardsVallerix != null) && (this.boardsVallerix.Count > 0))
             {
-                this.saveFileDialog.ShowDialog();
-                if (this.saveFileDialog.FileName != "")
+                if ((this.saveFileDialog.ShowDialog() == DialogResult.OK) && (this.saveFileDialog.FileName != ""))
                 {
                     VallerixUtils.saveTerminalList(this.boardsVallerix, this.saveFileDialog.FileName);
                 }
