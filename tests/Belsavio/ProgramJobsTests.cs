@@ -178,7 +178,7 @@ namespace Belsavio.Tests.Belsavio
                     using (MicroterminalConfigurationScreen form = start())
                     {
                         search(form);
-                        // The file dialogs keep the name they were given when the user closes them.
+                        // The file dialogs open on the name they were given, which the user accepts or cancels.
                         Ui.Get<SaveFileDialog>(searchScreen(form), "saveFileDialog").FileName = file;
                         Ui.Click(searchScreen(form), "saveButton");
                         File.Move(file, file + ".saved");
