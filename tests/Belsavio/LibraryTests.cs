@@ -14,7 +14,7 @@ using Zenderel.View.Forms;
 namespace Belsavio.Tests.Belsavio
 {
     /// <summary>
-    /// The library calls behind the jobs. They read and write their files in the program's
+    /// The library calls behind the screens. They read and write their files in the program's
     /// folder, so they run there, on the program's thread.
     /// </summary>
     public class BelsavioConfigTests

@@ -14,16 +14,16 @@ using Zenderel.View.Forms.Telas;
 namespace Belsavio.Tests.Belsavio
 {
     /// <summary>
-    /// The program's jobs, run through its main window on the stand-in of the Vallerix control,
+    /// The program's screens, run through its main window on the stand-in of the Vallerix control,
     /// whose network is stubs/terminals.txt: FIT-CAIXA-01 and -02 (model 1), FIT-BALCAO (2) and
     /// FIT-ESTOQUE (3). The program keeps its vallerix folder beside the running executable, which
     /// here is the test host, so the list of terminals is put there for these tests.
     /// </summary>
-    public class ProgramJobsTests : IDisposable
+    public class ProgramTests : IDisposable
     {
         private static readonly string vallerixFolder = Path.Combine(Application.StartupPath, "vallerix");
 
-        public ProgramJobsTests()
+        public ProgramTests()
         {
             Directory.CreateDirectory(vallerixFolder);
             File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "vallerix", "terminals.txt"), Path.Combine(vallerixFolder, "terminals.txt"), true);
