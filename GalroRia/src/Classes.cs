@@ -7,7 +7,7 @@ using System.Runtime.InteropServices.CustomMarshalers;
 namespace GalroRia
 {
 
-	[Guid("B7F89D16-4668-4663-8524-4C0B1022DCDD"), TypeLibType(2), ClassInterface(ClassInterfaceType.None)]
+	[Guid("B7F89D16-4668-4663-8524-4C0B1022DCDD"), TypeLibType(TypeLibTypeFlags.FCanCreate), ClassInterface(ClassInterfaceType.None)]
 	[ComImport]
 	public class CouponsClass : ICoupons, Coupons, IEnumerable
 	{
@@ -15,7 +15,7 @@ namespace GalroRia
 		/// DispId -4 is the COM DISPID_NEWENUM slot, which is where an IEnumVARIANT is looked up;
 		/// with a different id, foreach over a coupon collection would not find the enumerator.
 		/// </summary>
-		[MethodImpl(MethodImplOptions.InternalCall), DispId(-4), TypeLibFunc(1)]
+		[MethodImpl(MethodImplOptions.InternalCall), DispId(-4), TypeLibFunc(TypeLibFuncFlags.FRestricted)]
 		[return: MarshalAs(UnmanagedType.CustomMarshaler, MarshalTypeRef=typeof(EnumeratorToEnumVariantMarshaler))]
 		public extern virtual IEnumerator GetEnumerator();
 	}
@@ -29,11 +29,11 @@ namespace GalroRia
 		SerialRS232Interface = 1
 	}
 	
-	[Guid("E4B92FE5-A504-46CC-B38A-D6AE8A9EBDDB"), ClassInterface(ClassInterfaceType.None), TypeLibType(2)]
+	[Guid("E4B92FE5-A504-46CC-B38A-D6AE8A9EBDDB"), ClassInterface(ClassInterfaceType.None), TypeLibType(TypeLibTypeFlags.FCanCreate)]
 	[ComImport]
 	public class PaymentsClass : IPayments, Payments, IEnumerable
 	{
-		[MethodImpl(MethodImplOptions.InternalCall), TypeLibFunc(1), DispId(-4)]
+		[MethodImpl(MethodImplOptions.InternalCall), TypeLibFunc(TypeLibFuncFlags.FRestricted), DispId(-4)]
 		[return: MarshalAs(UnmanagedType.CustomMarshaler, MarshalTypeRef=typeof(EnumeratorToEnumVariantMarshaler))]
 		public extern virtual IEnumerator GetEnumerator();
 	}
@@ -43,7 +43,7 @@ namespace GalroRia
 	/// ComSourceInterfaces names the event interface with a double-null-terminated string; the
 	/// "\0\0" ending is how the runtime reads that list, so it must stay.
 	/// </summary>
-	[ComImport, Guid("98A18CB1-5610-4AC6-A939-B0C1DC53648F"), ClassInterface(ClassInterfaceType.None), ComSourceInterfaces("GalroRia._DVallerixEvents\0\0"), TypeLibType(34)]
+	[ComImport, Guid("98A18CB1-5610-4AC6-A939-B0C1DC53648F"), ClassInterface(ClassInterfaceType.None), ComSourceInterfaces("GalroRia._DVallerixEvents\0\0"), TypeLibType(TypeLibTypeFlags.FCanCreate | TypeLibTypeFlags.FControl)]
 	public class VallerixClass : _DVallerix, Vallerix, _DVallerixEvents_Event
 	{
 		[DispId(1)]
@@ -239,59 +239,59 @@ namespace GalroRia
 	}
 
 	/// <summary>
-	/// TypeLibType 4288 marks this as a dispatchable, non-extensible dual interface from the type
-	/// library. Its members are bound by DispId.
+	/// The type library marks this as a dispatchable, non-extensible dual interface. Its members
+	/// are bound by DispId.
 	/// </summary>
-	[ComImport, TypeLibType(4288), Guid("35E06955-501E-4A0C-8DB3-787916EA6719")]
+	[ComImport, TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FNonExtensible | TypeLibTypeFlags.FDispatchable), Guid("35E06955-501E-4A0C-8DB3-787916EA6719")]
 	public interface ICoupons : IEnumerable
 	{
-		[MethodImpl(MethodImplOptions.InternalCall), DispId(-4), TypeLibFunc(1)]
+		[MethodImpl(MethodImplOptions.InternalCall), DispId(-4), TypeLibFunc(TypeLibFuncFlags.FRestricted)]
 		[return: MarshalAs(UnmanagedType.CustomMarshaler, MarshalTypeRef=typeof(EnumeratorToEnumVariantMarshaler))]
 		IEnumerator GetEnumerator();
 	}
 		
-	[TypeLibType(4288), ComImport, Guid("FD2FF3AD-1682-4F9F-83CB-9C880A20AD7D")]
+	[TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FNonExtensible | TypeLibTypeFlags.FDispatchable), ComImport, Guid("FD2FF3AD-1682-4F9F-83CB-9C880A20AD7D")]
 	public interface IPayments : IEnumerable
 	{
-		[MethodImpl(MethodImplOptions.InternalCall), TypeLibFunc(1), DispId(-4)]
+		[MethodImpl(MethodImplOptions.InternalCall), TypeLibFunc(TypeLibFuncFlags.FRestricted), DispId(-4)]
 		[return: MarshalAs(UnmanagedType.CustomMarshaler, MarshalTypeRef=typeof(EnumeratorToEnumVariantMarshaler))]
 		IEnumerator GetEnumerator();
 	}
 
-	[ComImport, Guid("6ACAD926-39C7-4BC0-BCC4-D1EA275CEC3F"), TypeLibType(2), ClassInterface(ClassInterfaceType.None)]
+	[ComImport, Guid("6ACAD926-39C7-4BC0-BCC4-D1EA275CEC3F"), TypeLibType(TypeLibTypeFlags.FCanCreate), ClassInterface(ClassInterfaceType.None)]
 	public class RegisteredItemsClass : IRegisteredItems, RegisteredItems, IEnumerable
 	{
-		[MethodImpl(MethodImplOptions.InternalCall), DispId(-4), TypeLibFunc(1)]
+		[MethodImpl(MethodImplOptions.InternalCall), DispId(-4), TypeLibFunc(TypeLibFuncFlags.FRestricted)]
 		[return: MarshalAs(UnmanagedType.CustomMarshaler, MarshalTypeRef=typeof(EnumeratorToEnumVariantMarshaler))]
 		public extern virtual IEnumerator GetEnumerator();
 	}
 
-	[TypeLibType(4288), Guid("E73C315E-D69F-4EDC-83B6-A01AE8B4D669"), ComImport]
+	[TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FNonExtensible | TypeLibTypeFlags.FDispatchable), Guid("E73C315E-D69F-4EDC-83B6-A01AE8B4D669"), ComImport]
 	public interface IRegisteredItems : IEnumerable
 	{
-		[MethodImpl(MethodImplOptions.InternalCall), DispId(-4), TypeLibFunc(1)]
+		[MethodImpl(MethodImplOptions.InternalCall), DispId(-4), TypeLibFunc(TypeLibFuncFlags.FRestricted)]
 		[return: MarshalAs(UnmanagedType.CustomMarshaler, MarshalTypeRef=typeof(EnumeratorToEnumVariantMarshaler))]
 		IEnumerator GetEnumerator();
 	}
 	
-	[ComImport, Guid("B032BADA-66F0-4CB4-9969-F09E48A5328E"), ClassInterface(ClassInterfaceType.None), TypeLibType(2)]
+	[ComImport, Guid("B032BADA-66F0-4CB4-9969-F09E48A5328E"), ClassInterface(ClassInterfaceType.None), TypeLibType(TypeLibTypeFlags.FCanCreate)]
 	public class TCPBoardsClass : ITCPBoards, TCPBoards, IEnumerable
 	{
 		[DispId(1)]
 		public extern virtual int Count { [MethodImpl(MethodImplOptions.InternalCall)] get; }
 
-		[MethodImpl(MethodImplOptions.InternalCall), TypeLibFunc(1), DispId(-4)]
+		[MethodImpl(MethodImplOptions.InternalCall), TypeLibFunc(TypeLibFuncFlags.FRestricted), DispId(-4)]
 		[return: MarshalAs(UnmanagedType.CustomMarshaler, MarshalTypeRef=typeof(EnumeratorToEnumVariantMarshaler))]
 		public extern virtual IEnumerator GetEnumerator();
 	}
 
-	[TypeLibType(4288), Guid("F21A46D7-FE65-43E2-BE77-1B1314C68C5B"), ComImport]
+	[TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FNonExtensible | TypeLibTypeFlags.FDispatchable), Guid("F21A46D7-FE65-43E2-BE77-1B1314C68C5B"), ComImport]
 	public interface ITCPBoards : IEnumerable
 	{
 		[DispId(1)]
 		int Count { [MethodImpl(MethodImplOptions.InternalCall)] get; }
 
-		[MethodImpl(MethodImplOptions.InternalCall), TypeLibFunc(1), DispId(-4)]
+		[MethodImpl(MethodImplOptions.InternalCall), TypeLibFunc(TypeLibFuncFlags.FRestricted), DispId(-4)]
 		[return: MarshalAs(UnmanagedType.CustomMarshaler, MarshalTypeRef=typeof(EnumeratorToEnumVariantMarshaler))]
 		IEnumerator GetEnumerator();
 	}

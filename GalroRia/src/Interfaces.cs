@@ -10,16 +10,16 @@ namespace GalroRia
 
 
     /// <summary>
-    /// The interop layer calls this interface only through IDispatch: InterfaceType 2 means
-    /// IDispatch and TypeLibType 4096 marks it dispatchable. Each call is resolved by its DispId,
+    /// The interop layer calls this interface only through IDispatch, and the type library marks
+    /// it dispatchable. Each call is resolved by its DispId,
     /// not by its position or name, so a DispId must match the type library exactly. The gaps in
     /// the numbering (9, 13, 23, 34, 45, 46) have to stay; renumbering would send calls to the
     /// wrong member.
     /// </summary>
-    [TypeLibType(((short)(4096)))]
+    [TypeLibType(TypeLibTypeFlags.FDispatchable)]
     [Guid("F3A52698-2C13-43A9-AEDF-56022EA67C68")]
     [ComImport()]
-    [InterfaceType(((short)(2)))]
+    [InterfaceType(ComInterfaceType.InterfaceIsIDispatch)]
     public interface _DVallerix
     {
 
@@ -479,10 +479,10 @@ namespace GalroRia
     // DISPINTERFACE: _DVallerixEvents
     // Guid: E32882C8-B54D-4B0E-BF3E-4A13D762616C
     // *********************************************************************//
-    [TypeLibType(((short)(4096)))]
+    [TypeLibType(TypeLibTypeFlags.FDispatchable)]
     [Guid("E32882C8-B54D-4B0E-BF3E-4A13D762616C")]
     [ComImport()]
-    [InterfaceType(((short)(2)))]
+    [InterfaceType(ComInterfaceType.InterfaceIsIDispatch)]
     public interface _DVallerixEvents
     {
 
@@ -530,7 +530,7 @@ namespace GalroRia
     /// to the component's connection point.
     /// </summary>
     [ComEventInterface(typeof(_DVallerixEvents), typeof(_DVallerixEvents_EventProvider))]
-    [TypeLibType(((short)(16)))]
+    [TypeLibType(TypeLibTypeFlags.FHidden)]
     [ComVisible(false)]
     public interface _DVallerixEvents_Event
     {
@@ -578,7 +578,7 @@ namespace GalroRia
     /// </summary>
     [ComImport()]
     [Guid("88D21D32-6C93-4501-AC70-86AC8B6EABAF")]
-    [TypeLibType(((short)(4288)))]
+    [TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FNonExtensible | TypeLibTypeFlags.FDispatchable)]
     [CoClass(typeof(TCPBoardInfoClass))]
     public interface TCPBoardInfo
     {
@@ -626,7 +626,7 @@ namespace GalroRia
     /// </summary>
     [ComImport()]
     [Guid("02A60D87-CFD4-45FF-892F-101E3B9008DA")]
-    [TypeLibType(((short)(4288)))]
+    [TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FNonExtensible | TypeLibTypeFlags.FDispatchable)]
     public interface IFitConfiguration
     {
         [DispId(1)]

@@ -37,7 +37,7 @@ namespace GalroRia
             // the sink helper implements, or no connection point is found.
             pGuid = new Guid(new byte[] {0xc8, 0x82, 0x28, 0xe3, 0x4d, 0xb5, 0x0e, 0x4b, 0xbf, 0x3e, 0x4a, 0x13, 0xd7, 0x62, 0x61, 0x6c});
             this.m_ConnectionPointContainer.FindConnectionPoint(ref pGuid, out pIConnectionPoint);
-            this.m_ConnectionPoint = (IConnectionPoint)pIConnectionPoint;
+            this.m_ConnectionPoint = pIConnectionPoint;
             this.m_aEventSinkHelpers = new ArrayList();
         }
         

@@ -26,45 +26,45 @@ namespace GalroRia
         /// </summary>
         public int m_dwCookie;
 
-        public void OnSalesArrive(int a)
+        public void OnSalesArrive(int TerminalId)
         {
             // The field is read twice without a local copy, so clearing it from another thread
             // between the check and the call could raise NullReferenceException.
             if (m_OnSalesArriveDelegate != null)
             {
-                m_OnSalesArriveDelegate(a);
+                m_OnSalesArriveDelegate(TerminalId);
                 return;
             }
         }
-        public void OnTerminalUpdate(int a, short b, bool c)
+        public void OnTerminalUpdate(int TerminalId, short table, bool failed)
         {
             if (m_OnTerminalUpdateDelegate != null)
             {
-                m_OnTerminalUpdateDelegate(a, b, c);
+                m_OnTerminalUpdateDelegate(TerminalId, table, failed);
                 return;
             }
         }
-        public void OnTableReceived(int a, short b, bool c)
+        public void OnTableReceived(int TerminalId, short table, bool failed)
         {
             if (m_OnTableReceivedDelegate != null)
             {
-                m_OnTableReceivedDelegate(a, b, c);
+                m_OnTableReceivedDelegate(TerminalId, table, failed);
                 return;
             }
         }
-        public void OnOperationComplete(int a, int b, bool c)
+        public void OnOperationComplete(int TerminalId, int operationId, bool failed)
         {
             if (m_OnOperationCompleteDelegate != null)
             {
-                m_OnOperationCompleteDelegate(a, b, c);
+                m_OnOperationCompleteDelegate(TerminalId, operationId, failed);
                 return;
             }
         }
-        public void OnTransactionComplete(int a, bool b)
+        public void OnTransactionComplete(int transactionId, bool failed)
         {
             if (m_OnTransactionCompleteDelegate != null)
             {
-                m_OnTransactionCompleteDelegate(a, b);
+                m_OnTransactionCompleteDelegate(transactionId, failed);
                 return;
             }
         }
