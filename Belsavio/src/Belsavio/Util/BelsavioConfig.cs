@@ -70,9 +70,8 @@ namespace Belsavio.Util
             {
                 if ( value == null )
                     return;
-                State[] aux = (State[])value;
                 this.stateList.Clear ();
-                foreach ( State st in aux )
+                foreach ( State st in value )
                     this.stateList.Add ( st );
 
             }

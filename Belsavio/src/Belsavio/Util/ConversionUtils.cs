@@ -80,8 +80,7 @@ namespace Belsavio.Util
         
             try 
             {
-                decimal d = Decimal.Parse(str, LanguageConfig.CURRENT_CULTURE_INFO);
-                return d;
+                return Decimal.Parse(str, LanguageConfig.CURRENT_CULTURE_INFO);
             } 
             catch (Exception e)
             {
@@ -148,8 +147,7 @@ namespace Belsavio.Util
             }
             try
             {
-                DateTime d = DateTime.Parse(str, LanguageConfig.CURRENT_CULTURE_INFO);
-                return d;
+                return DateTime.Parse(str, LanguageConfig.CURRENT_CULTURE_INFO);
             }
             catch (Exception e)
             {

@@ -28,10 +28,8 @@ namespace Belsavio.Util
 			{
 				// Null leaves existing cities in place.
 				if (value == null) return;
-				City[] c = value;
-				 
 				cityList.Clear();
-				foreach (City s in c) cityList.Add(s);
+				foreach (City s in value) cityList.Add(s);
 			}
 		}
 

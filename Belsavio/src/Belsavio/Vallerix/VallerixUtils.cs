@@ -84,8 +84,7 @@ namespace Belsavio.Vallerix
                 return null;
             if ( tcpBoards.Count < 1 )
                 return null;
-            UfcTCPBoardList retTerminais = new UfcTCPBoardList ( tcpBoards );
-            return retTerminais;
+            return new UfcTCPBoardList ( tcpBoards );
         }
 
         public static bool saveTerminalList ( TCPBoards boardsVallerix, string filename )
@@ -214,15 +213,13 @@ namespace Belsavio.Vallerix
         {
             if ( !File.Exists ( file ) )
                 return 4;
-            short ret = Vallerix.FwUpdate ( file, ip, port, mac );
-            return ret;
+            return Vallerix.FwUpdate ( file, ip, port, mac );
         }
 
         public static string firmwareErrorToString ( short errorCode )
         {
             string key = "vallerix-fw-error" + errorCode.ToString ();
-            string str = Globalization.LanguageConfig.GetString ( key );
-            return str;
+            return Globalization.LanguageConfig.GetString ( key );
         }
 
         public static string ByteArrayToString ( Byte[] buffer )
@@ -243,9 +240,9 @@ namespace Belsavio.Vallerix
                 Array.Copy ( buffer, 0, newBuffer, 0, nIndex );
                 // convert byte array to string
                 {
-                    System.Text.Encoding cp437 = System.Text.Encoding.GetEncoding ( 28591 );
+                    System.Text.Encoding latin1 = System.Text.Encoding.GetEncoding ( 28591 );
 
-                    string strBuff = cp437.GetString ( newBuffer, 0, newBuffer.Length );
+                    string strBuff = latin1.GetString ( newBuffer, 0, newBuffer.Length );
                     // terminated string
                     return strBuff.TrimEnd ( '\0' );
                 }
@@ -283,8 +280,7 @@ namespace Belsavio.Vallerix
             if ( bcdnumber.Length > 1 )
             {
                 numero = (short)( ( ( ( bcdnumber[1] & 0xF0 ) >> 4 ) * 10 ) + ( bcdnumber[1] & 0x0F ) );
-                short num2 = (short)( ( ( ( bcdnumber[0] & 0xF0 ) >> 4 ) * 1000 ) + ( ( bcdnumber[0] & 0x0F ) * 100 ) );
-                numero += num2;
+                numero += (short)( ( ( ( bcdnumber[0] & 0xF0 ) >> 4 ) * 1000 ) + ( ( bcdnumber[0] & 0x0F ) * 100 ) );
             }
             else
                 numero = (short)( ( ( bcdnumber[0] & 0xF0 ) >> 4 ) * 10 + ( bcdnumber[0] & 0x0F ) );
@@ -398,9 +394,8 @@ namespace Belsavio.Vallerix
             {
                 if ( value == null )
                     return;
-                UfcTCPBoardInfo[] aux = (UfcTCPBoardInfo[])value;
                 this.boards.Clear ();
-                foreach ( UfcTCPBoardInfo brd in aux )
+                foreach ( UfcTCPBoardInfo brd in value )
                     this.boards.Add ( brd );
 
             }
@@ -465,7 +460,7 @@ namespace Belsavio.Vallerix
     /// </summary>
     public class VallerixConfig
     {
-        public int defaultFamily = 9;
+        public int defaultFamily = (int)FamilyType.FIT;
         public int StopServerTimeout = 100;
         public int StartServerTimeout = 200;
         public int SetFamilyTimeout = 500;
