@@ -700,8 +700,7 @@ namespace Zenderel.View.Forms
 
             foreach (char c in chars)
             {
-                bool cOk = Char.IsDigit(c);
-                if (!cOk)
+                if (!Char.IsDigit(c))
                 {
                     return false;
                 }
@@ -820,25 +819,25 @@ namespace Zenderel.View.Forms
             {
                 // Looks for a GlobalizedViewInterface starting at Parent and going through at most
                 // four more ancestors. A field nested deeper than that gets no error display.
-                Control mom;
+                Control parent;
                 int level;
                 // We search the parents up to the 4th level
                 // Each time a new panel is created we have to increase the search
-                for (mom = this.Parent, level = 0; mom != null && !(mom is GlobalizedViewInterface) && (level < 4);
-                    mom = mom.Parent, level++)
+                for (parent = this.Parent, level = 0; parent != null && !(parent is GlobalizedViewInterface) && (level < 4);
+                    parent = parent.Parent, level++)
                 {
                 }
-                if ((mom != null) && (mom is GlobalizedViewInterface))
+                if ((parent != null) && (parent is GlobalizedViewInterface))
                 {
-                    GlobalizedViewInterface B_Frame = (GlobalizedViewInterface)mom;
-                    Hashtable hashy = B_Frame.getErrorMap();
+                    GlobalizedViewInterface view = (GlobalizedViewInterface)parent;
+                    Hashtable errorMap = view.getErrorMap();
                     // A field whose FieldKey has no entry in the host's error map never shows an
                     // error. Exceptions here are swallowed as well.
-                    BeanFieldErrorListener ltnr = (BeanFieldErrorListener)hashy[this.fieldKey];
-                    if (ltnr != null)
+                    BeanFieldErrorListener listener = (BeanFieldErrorListener)errorMap[this.fieldKey];
+                    if (listener != null)
                     {
-                        ltnr.setErrorText("");
-                        ltnr.setErrorVisible(false);
+                        listener.setErrorText("");
+                        listener.setErrorVisible(false);
                     }
                 }
             }
@@ -851,19 +850,19 @@ namespace Zenderel.View.Forms
         {
             try
             {
-                Control mom;
+                Control parent;
                 int level;
                 // We search the parents up to the 4th level
                 // Each time a new panel is created we have to increase the search
-                for (mom = this.Parent, level = 0; mom != null && !(mom is GlobalizedViewInterface) && (level < 4); mom = mom.Parent, level++)
+                for (parent = this.Parent, level = 0; parent != null && !(parent is GlobalizedViewInterface) && (level < 4); parent = parent.Parent, level++)
                 {
                 }
-                if ((mom != null) && (mom is GlobalizedViewInterface))
+                if ((parent != null) && (parent is GlobalizedViewInterface))
                 {
-                    GlobalizedViewInterface B_Frame = (GlobalizedViewInterface)mom;
-                    Hashtable hashy = B_Frame.getErrorMap();
-                    BeanFieldErrorListener ltnr = (BeanFieldErrorListener)hashy[this.fieldKey];
-                    if (ltnr != null)
+                    GlobalizedViewInterface view = (GlobalizedViewInterface)parent;
+                    Hashtable errorMap = view.getErrorMap();
+                    BeanFieldErrorListener listener = (BeanFieldErrorListener)errorMap[this.fieldKey];
+                    if (listener != null)
                     {
                         String s = LanguageConfig.GetString(errorKey);
                         // Fill in parameters dynamically
@@ -880,7 +879,7 @@ namespace Zenderel.View.Forms
                         // New messages go in front of those already shown, and a message that is
                         // already present is not added again. With "A" shown, adding "B" displays
                         // "B\nA", and adding "A" again changes nothing.
-                        String errorText = ltnr.getErrorText();
+                        String errorText = listener.getErrorText();
                         if (errorText.Length > 0)
                         {
                             if (!errorText.Contains(s))
@@ -890,9 +889,9 @@ namespace Zenderel.View.Forms
                         }
                         if (!errorText.Contains(s))
                         {
-                            ltnr.setErrorText(s);
+                            listener.setErrorText(s);
                         }
-                        ltnr.setErrorVisible(true);
+                        listener.setErrorVisible(true);
                     }
                 }
             }
