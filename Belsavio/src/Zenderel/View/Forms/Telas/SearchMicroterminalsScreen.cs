@@ -36,9 +36,9 @@ namespace Zenderel.View.Forms.Telas
         private bool filterByM1 = true;
         private DataGridViewTextBoxColumn Nome;
         private DataGridViewTextBoxColumn Modelo;
-        private DataGridViewTextBoxColumn Version;
         private DataGridViewTextBoxColumn EnderecoIP;
         private DataGridViewTextBoxColumn MacAddress;
+        private DataGridViewTextBoxColumn Version;
         private DataGridViewTextBoxColumn Index;
         private BelsavioButton saveButton;
         private BelsavioButton loadButton;
@@ -58,21 +58,21 @@ namespace Zenderel.View.Forms.Telas
         /// </summary>
         public void checkFilteringByM1()
         {
-            string str = "yes";
+            string filter = "yes";
             try
             {
                 Microsoft.Win32.RegistryKey key = Microsoft.Win32.Registry.LocalMachine.OpenSubKey("SOFTWARE").OpenSubKey("Pririro").OpenSubKey("ZendeRel");
                 string val = key.GetValue("filter").ToString();
                 if (val != null)
                 {
-                    str = val;
+                    filter = val;
                 }
             }
             catch (Exception)
             {
-                str = "yes";
+                filter = "yes";
             }
-            this.filterByM1 = str.ToLower() == "yes";
+            this.filterByM1 = filter.ToLower() == "yes";
         }
 
         private void closeButton_BelsavioButtonClickEvent(object sender, EventArgs e)
@@ -97,9 +97,9 @@ namespace Zenderel.View.Forms.Telas
                 }
                 else
                 {
-                    MicroterminalConfigurationScreen screen2 = (MicroterminalConfigurationScreen) base.ParentForm;
-                    screen2.m2and3ConfigScreen.setConfig(this.Vallerix, info.asVallerixBoardInfo());
-                    screen2.changeScreen(MicroterminalConfigurationScreen.screens.M2_M3_CONFIG);
+                    MicroterminalConfigurationScreen parentForm = (MicroterminalConfigurationScreen) base.ParentForm;
+                    parentForm.m2and3ConfigScreen.setConfig(this.Vallerix, info.asVallerixBoardInfo());
+                    parentForm.changeScreen(MicroterminalConfigurationScreen.screens.M2_M3_CONFIG);
                 }
             }
             else
@@ -139,9 +139,9 @@ namespace Zenderel.View.Forms.Telas
             this.mtGridView = new DataGridView();
             this.Nome = new DataGridViewTextBoxColumn();
             this.Modelo = new DataGridViewTextBoxColumn();
-            this.Version = new DataGridViewTextBoxColumn();
             this.EnderecoIP = new DataGridViewTextBoxColumn();
             this.MacAddress = new DataGridViewTextBoxColumn();
+            this.Version = new DataGridViewTextBoxColumn();
             this.Index = new DataGridViewTextBoxColumn();
             this.backgroundWorker = new BackgroundWorker();
             this.progressBar = new ProgressBar();
@@ -178,7 +178,7 @@ namespace Zenderel.View.Forms.Telas
             style.WrapMode = DataGridViewTriState.True;
             this.mtGridView.ColumnHeadersDefaultCellStyle = style;
             this.mtGridView.ColumnHeadersHeightSizeMode = DataGridViewColumnHeadersHeightSizeMode.AutoSize;
-            this.mtGridView.Columns.AddRange(new DataGridViewColumn[] { this.Nome, this.Modelo, this.Version, this.EnderecoIP, this.MacAddress, this.Index });
+            this.mtGridView.Columns.AddRange(new DataGridViewColumn[] { this.Nome, this.Modelo, this.EnderecoIP, this.MacAddress, this.Version, this.Index });
             style2.Alignment = DataGridViewContentAlignment.MiddleLeft;
             style2.BackColor = SystemColors.Window;
             style2.Font = new Font("Trebuchet MS", 9.75f);
@@ -214,23 +214,23 @@ namespace Zenderel.View.Forms.Telas
             this.Modelo.HeaderText = "Modelo";
             this.Modelo.MaxInputLength = 15;
             this.Modelo.Name = "Modelo";
-            this.Version.FillWeight = 140.2504f;
-            this.Version.HeaderText = "IP";
-            this.Version.MaxInputLength = 15;
-            this.Version.Name = "Version";
-            this.Version.Width = 120;
-            this.EnderecoIP.FillWeight = 114.8393f;
-            this.EnderecoIP.HeaderText = "MAC";
-            this.EnderecoIP.MaxInputLength = 20;
+            this.EnderecoIP.FillWeight = 140.2504f;
+            this.EnderecoIP.HeaderText = "IP";
+            this.EnderecoIP.MaxInputLength = 15;
             this.EnderecoIP.Name = "EnderecoIP";
-            this.EnderecoIP.ReadOnly = true;
-            this.EnderecoIP.Width = 140;
-            this.MacAddress.FillWeight = 53.36496f;
-            this.MacAddress.HeaderText = "Versão";
-            this.MacAddress.MaxInputLength = 6;
+            this.EnderecoIP.Width = 120;
+            this.MacAddress.FillWeight = 114.8393f;
+            this.MacAddress.HeaderText = "MAC";
+            this.MacAddress.MaxInputLength = 20;
             this.MacAddress.Name = "MacAddress";
             this.MacAddress.ReadOnly = true;
-            this.MacAddress.Width = 0x40;
+            this.MacAddress.Width = 140;
+            this.Version.FillWeight = 53.36496f;
+            this.Version.HeaderText = "Versão";
+            this.Version.MaxInputLength = 6;
+            this.Version.Name = "Version";
+            this.Version.ReadOnly = true;
+            this.Version.Width = 0x40;
             this.Index.HeaderText = "indice";
             this.Index.MinimumWidth = 2;
             this.Index.Name = "Index";
@@ -520,16 +520,15 @@ namespace Zenderel.View.Forms.Telas
             // This fills the grid from the list the worker just stored. A count of 0 means nothing
             // passed the model and IP filters.
             Application.DoEvents();
-            int num = this.updateFoundBoards();
+            int count = this.updateFoundBoards();
             Application.DoEvents();
-            if (num == 0)
+            if (count == 0)
             {
                 if (this.byIpCheckBox.Checked)
                 {
-                    string str = LanguageConfig.GetString("vallerix-mt-search-by-ip-none");
+                    string format = LanguageConfig.GetString("vallerix-mt-search-by-ip-none");
                     // The localised text takes the typed IP as placeholder {0}.
-                    string text = string.Format(str, this.ipTextBox.Text);
-                    PopupUtils.warningStringPopup(text);
+                    PopupUtils.warningStringPopup(string.Format(format, this.ipTextBox.Text));
                 }
                 else
                 {
@@ -633,8 +632,8 @@ namespace Zenderel.View.Forms.Telas
 
         /// <summary>
         /// This returns how many rows were added. Null entries are skipped but still counted in
-        /// num2, so the Index value keeps each entry's place in the list. For example, if entries 1
-        /// and 3 are shown, their rows hold "1" and "3".
+        /// position, so the Index value keeps each entry's place in the list. For example, if
+        /// entries 1 and 3 are shown, their rows hold "1" and "3".
         /// </summary>
         private int updateFoundBoards()
         {
@@ -642,17 +641,16 @@ namespace Zenderel.View.Forms.Telas
             {
                 return 0;
             }
-            int num = 0;
-            int num2 = 0;
+            int count = 0;
+            int position = 0;
             foreach (UfcTCPBoardInfo info in this.boardsVallerix)
             {
-                num2++;
+                position++;
                 if (info != null)
                 {
                     // This order must match the grid's column order. Index goes last, into
                     // Cells[5].
-                    string[] values = new string[] { info.Name, VallerixUtils.getModelName(info.Model), info.IPAddress, info.MacAddress, info.Version, num2.ToString() };
-                    object[] objArray2 = values;
+                    string[] values = new string[] { info.Name, VallerixUtils.getModelName(info.Model), info.IPAddress, info.MacAddress, info.Version, position.ToString() };
                     // With the filter on, only model 1 boards are listed. In by-IP mode, the IP
                     // must also match the typed text exactly, as a string.
                     if (this.filterByM1)
@@ -663,14 +661,14 @@ namespace Zenderel.View.Forms.Telas
                             {
                                 if (info.IPAddress == this.ipTextBox.Text)
                                 {
-                                    this.mtGridView.Rows.Add(objArray2);
-                                    num++;
+                                    this.mtGridView.Rows.Add(values);
+                                    count++;
                                 }
                             }
                             else
                             {
-                                this.mtGridView.Rows.Add(objArray2);
-                                num++;
+                                this.mtGridView.Rows.Add(values);
+                                count++;
                             }
                         }
                     }
@@ -678,18 +676,18 @@ namespace Zenderel.View.Forms.Telas
                     {
                         if (info.IPAddress == this.ipTextBox.Text)
                         {
-                            this.mtGridView.Rows.Add(objArray2);
-                            num++;
+                            this.mtGridView.Rows.Add(values);
+                            count++;
                         }
                     }
                     else
                     {
-                        this.mtGridView.Rows.Add(objArray2);
-                        num++;
+                        this.mtGridView.Rows.Add(values);
+                        count++;
                     }
                 }
             }
-            return num;
+            return count;
         }
     }
 }
