@@ -119,18 +119,17 @@ namespace Zenderel.View.Forms.Telas
             }
             set
             {
-                UfcSerialConfiguration serial1    = value;
                 // Only "1" checks the box. Any other value leaves the port off. A change here
                 // fires CheckedChanged and SerialEnabledChanged.
-                s1CheckBox.Checked      = serial1.Enabled == "1";
+                s1CheckBox.Checked      = value.Enabled == "1";
                 // A null string converts to 0. Non-numeric text throws FormatException, and an
                 // index past the list end throws ArgumentOutOfRangeException.
-                s1BaudRate.SelectedIndex = Convert.ToInt32(serial1.BaudRate);
-                s1Parity.SelectedIndex   = Convert.ToInt32(serial1.Parity);
-                s1Size.SelectedIndex     = Convert.ToInt32(serial1.Size);
-                s1StopBits.SelectedIndex = Convert.ToInt32(serial1.StopBit);
-                s1Timeout.Text = serial1.Timeout;
-                s1Handshaking.SelectedIndex = Convert.ToInt32(serial1.Handshaking);
+                s1BaudRate.SelectedIndex = Convert.ToInt32(value.BaudRate);
+                s1Parity.SelectedIndex   = Convert.ToInt32(value.Parity);
+                s1Size.SelectedIndex     = Convert.ToInt32(value.Size);
+                s1StopBits.SelectedIndex = Convert.ToInt32(value.StopBit);
+                s1Timeout.Text = value.Timeout;
+                s1Handshaking.SelectedIndex = Convert.ToInt32(value.Handshaking);
             }
         }
 
@@ -150,14 +149,13 @@ namespace Zenderel.View.Forms.Telas
             }
             set
             {
-                UfcSerialConfiguration serial2  = value;
-                s2CheckBox.Checked    = serial2.Enabled == "1";
-                s2BaudRate.SelectedIndex   = Convert.ToInt32(serial2.BaudRate) ;
-                s2Parity.SelectedIndex     = Convert.ToInt32(serial2.Parity);
-                s2Size.SelectedIndex       = Convert.ToInt32(serial2.Size);
-                s2StopBits.SelectedIndex   = Convert.ToInt32(serial2.StopBit);
-                s2Timeout.Text             = serial2.Timeout;
-                s2Handshaking.SelectedIndex = Convert.ToInt32(serial2.Handshaking);
+                s2CheckBox.Checked    = value.Enabled == "1";
+                s2BaudRate.SelectedIndex   = Convert.ToInt32(value.BaudRate) ;
+                s2Parity.SelectedIndex     = Convert.ToInt32(value.Parity);
+                s2Size.SelectedIndex       = Convert.ToInt32(value.Size);
+                s2StopBits.SelectedIndex   = Convert.ToInt32(value.StopBit);
+                s2Timeout.Text             = value.Timeout;
+                s2Handshaking.SelectedIndex = Convert.ToInt32(value.Handshaking);
             }
         }
         public void s1CheckBox_CheckedChanged(object sender, EventArgs e)
