@@ -70,8 +70,8 @@ namespace EvnoLor
                     bool toDelete = true;
                     // Only files directly inside count. The recursive delete also removes any
                     // nested folders and their files.
-                    string[] filePaths1 = Directory.GetFiles(dir);
-                    foreach (string file in filePaths1)
+                    string[] dirFilePaths = Directory.GetFiles(dir);
+                    foreach (string file in dirFilePaths)
                         toDelete = false;
 
                     if (toDelete)
