@@ -6,9 +6,8 @@ namespace Belsavio.Util
     {
         public static void errorStringPopup ( string errorMessage )
         {
-            string message = errorMessage;
             string caption = Globalization.LanguageConfig.GetString ( "popup-error" );
-            MessageBox.Show ( message,
+            MessageBox.Show ( errorMessage,
                               caption,
                               MessageBoxButtons.OK,
                               MessageBoxIcon.Hand );
@@ -16,9 +15,8 @@ namespace Belsavio.Util
 
         public static void errorStringPopup ( IWin32Window win, string errorMessage )
         {
-            string message = errorMessage;
             string caption = Globalization.LanguageConfig.GetString ( "popup-error" );
-            MessageBox.Show ( win, message,
+            MessageBox.Show ( win, errorMessage,
                               caption,
                               MessageBoxButtons.OK,
                               MessageBoxIcon.Hand );
@@ -46,9 +44,8 @@ namespace Belsavio.Util
 
         public static void warningStringPopup ( string warningMessage )
         {
-            string message = warningMessage;
             string caption = Globalization.LanguageConfig.GetString ( "popup-warning" );
-            MessageBox.Show ( message,
+            MessageBox.Show ( warningMessage,
                               caption,
                               MessageBoxButtons.OK,
                               MessageBoxIcon.Exclamation );
@@ -56,10 +53,9 @@ namespace Belsavio.Util
 
         public static void warningStringPopup ( IWin32Window win, string warningMessage )
         {
-            string message = warningMessage;
             string caption = Globalization.LanguageConfig.GetString ( "popup-warning" );
             MessageBox.Show ( win,
-                              message,
+                              warningMessage,
                               caption,
                               MessageBoxButtons.OK,
                               MessageBoxIcon.Exclamation );
@@ -113,10 +109,8 @@ namespace Belsavio.Util
         public static void infoPopup ( string infoString,
                                        string titleString )
         {
-            string message = infoString;
-            string caption = titleString;
-            MessageBox.Show ( message,
-                              caption,
+            MessageBox.Show ( infoString,
+                              titleString,
                               MessageBoxButtons.OK,
                               MessageBoxIcon.Asterisk );
         }
@@ -125,11 +119,9 @@ namespace Belsavio.Util
                                        string infoString,
                                        string titleString )
         {
-            string message = infoString;
-            string caption = titleString;
             MessageBox.Show ( win,
-                              message,
-                              caption,
+                              infoString,
+                              titleString,
                               MessageBoxButtons.OK,
                               MessageBoxIcon.Asterisk );
         }
